@@ -18,8 +18,7 @@ namespace ludomasters
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            Android.Content.Intent intent = Intent;
-            Android.Net.Uri uri = intent.Data;
+            Android.Net.Uri uri = Intent.Data;
             Com.Adjust.Sdk.Adjust.AppWillOpenUrl(uri, this);
             // The ID arrives later through OnGoogleAdIdRead, which writes the same "advid" key as
             // GetAAIDTask; whichever finishes last wins.
