@@ -67,9 +67,9 @@ namespace ludomasters
                 try
                 {
                     Google.Ads.Identifier.AdvertisingIdClient.Info adinfo = Google.Ads.Identifier.AdvertisingIdClient.GetAdvertisingIdInfo(mainactivity);
-                    string var = adinfo.Id;
-                    Preferences.Set("advid", var);
-                    return var.ToString();
+                    string advertisingId = adinfo.Id;
+                    Preferences.Set("advid", advertisingId);
+                    return advertisingId;
                 }
                 catch
                 {
