@@ -28,7 +28,7 @@ namespace ludomasters
             // has been saved yet.
             if (adv_id == "" || adv_id == null)
             {
-                MainActivity.GetAAIDTask task = new MainActivity.GetAAIDTask(this);
+                GetAAIDTask task = new GetAAIDTask(this);
                 task.Execute(new string[0]);
             }
             // The game screen opens at once, without waiting for either ID read to finish.
