@@ -73,7 +73,7 @@ namespace ludomasters
                 }
                 catch
                 {
-                    return ("Error");
+                    return "Error";
                 }
 
             }
